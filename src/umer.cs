@@ -24,7 +24,7 @@ public class umer : MonoBehaviour
     {
         // With two or more children, the child named Collision is removed before a fresh col copy
         // is added.
-        if(transform.childCount > 1)
+        if(transform.childCount > 1 && transform.Find("Collision") != null)
         {
             DestroyImmediate(transform.Find("Collision").gameObject);
         }

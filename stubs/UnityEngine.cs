@@ -122,9 +122,9 @@ namespace UnityEngine
 		public static void OpenURL(string url) => Console.WriteLine("OpenURL: " + url);
 	}
 
-	public class HeaderAttribute(string header) : Attribute {}
+	public class HeaderAttribute(string header) : Attribute;
 
-	public class ContextMenuAttribute(string itemName) : Attribute {}
+	public class ContextMenuAttribute(string itemName) : Attribute;
 }
 
 namespace UnityEngine.Events

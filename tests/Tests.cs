@@ -130,6 +130,7 @@ public class Tests
 		Assert.NotNull(helper.transform.Find("Collision"));
 		helper.ApplyCollider();
 		Assert.Null(helper.transform.Find("Collision"));
-		Assert.Equal(2, helper.transform.childCount);
+		helper.ApplyCollider();
+		Assert.Equal(3, helper.transform.childCount);
 	}
 }
