@@ -125,7 +125,7 @@ public class AddsCalling : MonoBehaviour
 					// Needs an active object named "Big" in the scene; otherwise Find returns null
 					// and this throws.
 					GameObject.Find ("Big").transform.GetChild (1).gameObject.SetActive (true);
-					GameObject.Find ("Big").transform.GetChild (1).transform.GetChild (0).gameObject.transform.GetChild (0).gameObject.SetActive (true);
+					GameObject.Find ("Big").transform.GetChild (1).GetChild (0).GetChild (0).gameObject.SetActive (true);
 				}
 			}
 

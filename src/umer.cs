@@ -7,7 +7,7 @@ public class umer : MonoBehaviour
 
     public void MakeItChild()    
     {       
-        GameObject clone = GameObject.Instantiate(trans.gameObject, this.gameObject.transform);        
+        GameObject clone = GameObject.Instantiate(trans.gameObject, transform);        
         // Reset the clone's local transform so it lines up with this object.
         clone.transform.localPosition = Vector3.zero;        
         clone.transform.localRotation = Quaternion.identity;        
@@ -28,6 +28,6 @@ public class umer : MonoBehaviour
         {
             DestroyImmediate(transform.Find("Collision").gameObject);
         }
-        Instantiate(col, this.gameObject.transform);
+        Instantiate(col, transform);
     }
 }
