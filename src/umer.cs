@@ -11,7 +11,7 @@ public class umer : MonoBehaviour
         // Reset the clone's local transform so it lines up with this object.
         clone.transform.localPosition = Vector3.zero;        
         clone.transform.localRotation = Quaternion.identity;        
-        clone.transform.localScale = new Vector3(1, 1, 1);    
+        clone.transform.localScale = Vector3.one;    
     }
 
     public void RemoveScript()

@@ -87,7 +87,7 @@ namespace UnityEngine
 		public Transform parent;
 		public Vector3 localPosition;
 		public Quaternion localRotation = Quaternion.identity;
-		public Vector3 localScale = new(1, 1, 1);
+		public Vector3 localScale = Vector3.one;
 
 		internal List<Transform> children => GameObject.scene.Select(o => o.transform).Where(t => t.parent == this).ToList();
 		public int childCount => children.Count;
@@ -98,6 +98,7 @@ namespace UnityEngine
 	public record struct Vector3(float x, float y, float z)
 	{
 		public static Vector3 zero => new();
+		public static Vector3 one => new(1, 1, 1);
 	}
 
 	public record struct Quaternion(float x, float y, float z, float w)

@@ -107,7 +107,7 @@ public class Tests
 		helper.trans.localPosition = helper.trans.localScale = new Vector3(2, 2, 2);
 		helper.MakeItChild();
 		Transform clone = helper.transform.GetChild(0);
-		Assert.Equal(("Part", Vector3.zero, Quaternion.identity, new Vector3(1, 1, 1)), (clone.gameObject.name, clone.localPosition, clone.localRotation, clone.localScale));
+		Assert.Equal(("Part", Vector3.zero, Quaternion.identity, Vector3.one), (clone.gameObject.name, clone.localPosition, clone.localRotation, clone.localScale));
 		Assert.Equal(new Vector3(2, 2, 2), helper.trans.localPosition);
 	}
 
