@@ -6,11 +6,11 @@ using UnityEngine;
 /// </summary>
 public class AddIds : MonoBehaviour
 {
-	#region Chartbost
+	#region Chartboost
 	/// <summary>
 	/// Consts are compiled into the code that reads them.
 	/// </summary>
-	public const string ChartbostApp = "";
+	public const string ChartboostApp = "";
 	public const string ChartboostSig = "";
 
 	#endregion

@@ -102,7 +102,7 @@ public class AddsCalling : MonoBehaviour
 
 	public static void Amazon_Show_Ads()
 	{
-		// To Show Chartbost Ads
+		// To Show Chartboost Ads
 		if(Chartboost.hasInterstitial(CBLocation.Default))
 		{
 			Chartboost.showInterstitial(CBLocation.Default);
