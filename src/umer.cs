@@ -24,9 +24,10 @@ public class umer : MonoBehaviour
     {
         // With two or more children, the child named Collision is removed before a fresh col copy
         // is added.
-        if(transform.childCount > 1 && transform.Find("Collision") != null)
+        Transform collision = transform.Find("Collision");
+        if(transform.childCount > 1 && collision != null)
         {
-            DestroyImmediate(transform.Find("Collision").gameObject);
+            DestroyImmediate(collision.gameObject);
         }
         Instantiate(col, transform);
     }
